@@ -7,6 +7,10 @@ using UnityEngine;
 [Serializable]
 public partial class Gravity : MonoBehaviour
 {
+	public bool useColors, startDrag;
+	public float addForceAmount, force, time;
+	public Color col, colBackup;
+
 	public Gravity()
 	{
 		useColors = true;

@@ -5,6 +5,9 @@ using UnityEngine;
 [Serializable]
 public partial class Randomvelocity : MonoBehaviour
 {
+	public bool useYrandom;
+	public float speed, randomx, randomy, randomz;
+
 	public Randomvelocity()
 	{
 		useYrandom = true;
