@@ -24,10 +24,9 @@ public partial class Gravity : MonoBehaviour
 	/// </summary>
 	public virtual void  Update()
 	{
-        bool dragging = true;
 		if (GetComponent<Rigidbody>())
 			GetComponent<Rigidbody>().AddForce(0, force, 0);
-		if (startDrag == dragging)
+		if (startDrag)
 		{
 			GetComponent<Renderer>().material.SetColor("_TintColor", Color.Lerp(GetComponent<Renderer>().material.GetColor("_TintColor"), Color.black, Time.deltaTime * 3.5f));
 			GetComponent<Rigidbody>().drag = GetComponent<Rigidbody>().drag + 0.15f;
