@@ -32,7 +32,7 @@ public partial class Randomvelocity : MonoBehaviour
 	public virtual void Update()
 	{
 		// Each axis moves at most speed units per second, independent of frame rate.
-		transform.Translate(new Vector3((randomx), (randomy), (randomz)) * (Time.deltaTime));
+		transform.Translate(new Vector3(randomx, randomy, randomz) * Time.deltaTime);
 	}
 
 	public virtual void Main()
