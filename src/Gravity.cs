@@ -29,7 +29,7 @@ public partial class Gravity : MonoBehaviour
 		if (startDrag)
 		{
 			GetComponent<Renderer>().material.SetColor("_TintColor", Color.Lerp(GetComponent<Renderer>().material.GetColor("_TintColor"), Color.black, Time.deltaTime * 3.5f));
-			GetComponent<Rigidbody>().drag = GetComponent<Rigidbody>().drag + 0.15f;
+			GetComponent<Rigidbody>().drag += 0.15f;
 			force -= addForceAmount;
 			
 			// Destroys once the red channel falls to 0.01, so a tint with no red is destroyed on
