@@ -22,7 +22,7 @@ public partial class Gravity : MonoBehaviour
 	/// Each frame after the delay, the tint fades toward black, drag grows by 0.15 and force drops
 	/// by addForceAmount, so the piece slows and darkens until destroyed.
 	/// </summary>
-	public virtual void  Update()
+	public virtual void Update()
 	{
 		if (GetComponent<Rigidbody>())
 			GetComponent<Rigidbody>().AddForce(0, force, 0);
@@ -31,11 +31,11 @@ public partial class Gravity : MonoBehaviour
 			GetComponent<Renderer>().material.SetColor("_TintColor", Color.Lerp(GetComponent<Renderer>().material.GetColor("_TintColor"), Color.black, Time.deltaTime * 3.5f));
 			GetComponent<Rigidbody>().drag += 0.15f;
 			force -= addForceAmount;
-			
+
 			// Destroys once the red channel falls to 0.01, so a tint with no red is destroyed on
 			// the first fading frame.
 			if (!(GetComponent<Renderer>().material.GetColor("_TintColor").r > 0.01f))
-				UnityEngine.Object.Destroy(gameObject);		
+				UnityEngine.Object.Destroy(gameObject);
 		}
 	}
 
@@ -44,7 +44,7 @@ public partial class Gravity : MonoBehaviour
 		if (useColors)
 		{
 			colBackup = col;
-    		GetComponent<Renderer>().material.SetColor("_TintColor", col);
+			GetComponent<Renderer>().material.SetColor("_TintColor", col);
 		}
 		yield return new WaitForSeconds(time);
 

@@ -12,7 +12,7 @@ public class RandomRotation : MonoBehaviour
 	/// <summary>
 	/// Any orientation is possible, not only turns about one axis.
 	/// </summary>
-	public virtual void  Start()
+	public virtual void Start()
 	{
 		transform.rotation = UnityEngine.Random.rotation;
 	}

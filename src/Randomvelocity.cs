@@ -13,13 +13,13 @@ public partial class Randomvelocity : MonoBehaviour
 		useYrandom = true;
 	}
 
-	public virtual void  Start()
+	public virtual void Start()
 	{
 		// Until the first call at 0.3 seconds the random values keep their field values.
 		InvokeRepeating("NewDir", 0.3f, 0.3f);
 	}
 
-	public virtual void  NewDir()
+	public virtual void NewDir()
 	{
 		randomx = UnityEngine.Random.Range(-speed, speed);
 		// With useYrandom off, vertical drift keeps its last value, so the object may never move
